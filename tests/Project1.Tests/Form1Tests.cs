@@ -40,6 +40,19 @@ namespace Project1.Tests
             return form;
         }
 
+        // Runs the checks on the window, then closes it.
+        private static void Check(Form1 form, Action<Form1> checks)
+        {
+            try
+            {
+                checks(form);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
         private static bool[] Lamps(Microsoft.VisualBasic.Compatibility.VB6.PictureBoxArray lamps)
         {
             return Enumerable.Range(0, 4).Select(i => lamps[(short)i].BackColor.ToArgb() == Color.Red.ToArgb()).ToArray();
@@ -76,59 +89,43 @@ namespace Project1.Tests
         [Fact]
         public void StartShowsClosedPortAndDisabledRelays()
         {
-            var form = Start();
-            try
+            Check(Start(), form =>
             {
                 Assert.Equal("RELAY　ON_OFF", form.Text);
                 Assert.Equal("OPEN", form.Command1.Text);
                 Assert.Equal(new[] { false, false, false, false }, RelaysEnabled(form));
                 Assert.False(form.Timer1.Enabled);
-            }
-            finally
-            {
-                form.Close();
-            }
+            });
         }
 
         [Fact]
         public void OpenWithBoardEnablesRelaysAndPolls()
         {
-            var form = Open();
-            try
+            Check(Open(), form =>
             {
                 Assert.Equal("CLOSE", form.Command1.Text);
                 Assert.Equal(new[] { true, true, true, true }, RelaysEnabled(form));
                 Assert.True(form.Timer1.Enabled);
                 Assert.True(BoardOpen());
-            }
-            finally
-            {
-                form.Close();
-            }
+            });
         }
 
         [Fact]
         public void OpenWithoutBoardStaysClosed()
         {
             Environment.SetEnvironmentVariable("FTD2XX_DEVICE", board + ".missing");
-            var form = Open();
-            try
+            Check(Open(), form =>
             {
                 Assert.Equal("OPEN", form.Command1.Text);
                 Assert.Equal(new[] { false, false, false, false }, RelaysEnabled(form));
                 Assert.False(form.Timer1.Enabled);
-            }
-            finally
-            {
-                form.Close();
-            }
+            });
         }
 
         [Fact]
         public void RelayOnAndOffSwitchesOnlyItsPin()
         {
-            var form = Open();
-            try
+            Check(Open(), form =>
             {
                 form.Command2[0].PerformClick();
                 form.Command2[2].PerformClick();
@@ -140,18 +137,13 @@ namespace Project1.Tests
                 Assert.Equal(new byte[] { 0x04 }, File.ReadAllBytes(board));
                 Assert.Equal(new[] { false, false, true, false }, Lamps(form.Picture1));
                 Assert.Equal("ON", form.Command2[0].Text);
-            }
-            finally
-            {
-                form.Close();
-            }
+            });
         }
 
         [Fact]
         public void InputLampsFollowTheBoardsInputPins()
         {
-            var form = Open();
-            try
+            Check(Open(), form =>
             {
                 File.WriteAllBytes(board, new byte[] { 0xA0 });
                 TickUntil(() => Lamps(form.Picture2)[1]);
@@ -160,29 +152,20 @@ namespace Project1.Tests
                 File.WriteAllBytes(board, new byte[] { 0x00 });
                 TickUntil(() => !Lamps(form.Picture2)[1]);
                 Assert.Equal(new[] { false, false, false, false }, Lamps(form.Picture2));
-            }
-            finally
-            {
-                form.Close();
-            }
+            });
         }
 
         [Fact]
         public void CloseClosesBoardAndStopsPolling()
         {
-            var form = Open();
-            try
+            Check(Open(), form =>
             {
                 form.Command1.PerformClick();
                 Assert.Equal("OPEN", form.Command1.Text);
                 Assert.Equal(new[] { false, false, false, false }, RelaysEnabled(form));
                 Assert.False(form.Timer1.Enabled);
                 Assert.False(BoardOpen());
-            }
-            finally
-            {
-                form.Close();
-            }
+            });
         }
 
         [Fact]
