@@ -63,6 +63,14 @@ namespace Project1.Tests
             return Enumerable.Range(0, 4).Select(i => form.Command2[(short)i].Enabled).ToArray();
         }
 
+        // The port reads OPEN, the relay buttons are disabled and the timer does not poll.
+        private static void AssertPortClosed(Form1 form)
+        {
+            Assert.Equal("OPEN", form.Command1.Text);
+            Assert.Equal(new[] { false, false, false, false }, RelaysEnabled(form));
+            Assert.False(form.Timer1.Enabled);
+        }
+
         private static void TickUntil(Func<bool> done)
         {
             var until = DateTime.Now.AddSeconds(5);
@@ -92,9 +100,7 @@ namespace Project1.Tests
             Check(Start(), form =>
             {
                 Assert.Equal("RELAY　ON_OFF", form.Text);
-                Assert.Equal("OPEN", form.Command1.Text);
-                Assert.Equal(new[] { false, false, false, false }, RelaysEnabled(form));
-                Assert.False(form.Timer1.Enabled);
+                AssertPortClosed(form);
             });
         }
 
@@ -116,9 +122,7 @@ namespace Project1.Tests
             Environment.SetEnvironmentVariable("FTD2XX_DEVICE", board + ".missing");
             Check(Open(), form =>
             {
-                Assert.Equal("OPEN", form.Command1.Text);
-                Assert.Equal(new[] { false, false, false, false }, RelaysEnabled(form));
-                Assert.False(form.Timer1.Enabled);
+                AssertPortClosed(form);
             });
         }
 
@@ -161,9 +165,7 @@ namespace Project1.Tests
             Check(Open(), form =>
             {
                 form.Command1.PerformClick();
-                Assert.Equal("OPEN", form.Command1.Text);
-                Assert.Equal(new[] { false, false, false, false }, RelaysEnabled(form));
-                Assert.False(form.Timer1.Enabled);
+                AssertPortClosed(form);
                 Assert.False(BoardOpen());
             });
         }
