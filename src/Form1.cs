@@ -850,6 +850,7 @@ namespace Project1
                 // Ｆｔ＿Ｏｐｅｎ実行
                 Ret = FT_Open(Conversions.ToShort("0"), ref Handle);
                 stat = Ret;
+                bool opened = Ret == Conversions.ToInteger("0");
 
                 // ボーレート設定
                 Ret = FT_SetBaudRate(Handle, 9600);
@@ -870,6 +871,11 @@ namespace Project1
                     // ＬＥＤ点灯
                     Timer1.Enabled = true;
                     Command1.Text = "CLOSE";
+                }
+                else if (opened)
+                {
+                    // 設定に失敗したらクローズ
+                    Ret = FT_Close(Handle);
                 }
             }
             else // ポート
