@@ -109,7 +109,7 @@ namespace Project1
             _Picture2_3.BorderStyle = BorderStyle.Fixed3D;
             _Picture2_3.Cursor = Cursors.Default;
             _Picture2_3.ForeColor = System.Drawing.SystemColors.ControlText;
-            Picture2.SetIndex(_Picture2_3, Conversions.ToShort("3"));
+            Picture2.SetIndex(_Picture2_3, 3);
             _Picture2_3.Location = new System.Drawing.Point(168, 40);
             _Picture2_3.Name = "_Picture2_3";
             _Picture2_3.RightToLeft = RightToLeft.No;
@@ -119,7 +119,7 @@ namespace Project1
             _Picture2_2.BorderStyle = BorderStyle.Fixed3D;
             _Picture2_2.Cursor = Cursors.Default;
             _Picture2_2.ForeColor = System.Drawing.SystemColors.ControlText;
-            Picture2.SetIndex(_Picture2_2, Conversions.ToShort("2"));
+            Picture2.SetIndex(_Picture2_2, 2);
             _Picture2_2.Location = new System.Drawing.Point(120, 40);
             _Picture2_2.Name = "_Picture2_2";
             _Picture2_2.RightToLeft = RightToLeft.No;
@@ -129,7 +129,7 @@ namespace Project1
             _Picture2_1.BorderStyle = BorderStyle.Fixed3D;
             _Picture2_1.Cursor = Cursors.Default;
             _Picture2_1.ForeColor = System.Drawing.SystemColors.ControlText;
-            Picture2.SetIndex(_Picture2_1, Conversions.ToShort("1"));
+            Picture2.SetIndex(_Picture2_1, 1);
             _Picture2_1.Location = new System.Drawing.Point(72, 40);
             _Picture2_1.Name = "_Picture2_1";
             _Picture2_1.RightToLeft = RightToLeft.No;
@@ -139,7 +139,7 @@ namespace Project1
             _Picture2_0.BorderStyle = BorderStyle.Fixed3D;
             _Picture2_0.Cursor = Cursors.Default;
             _Picture2_0.ForeColor = System.Drawing.SystemColors.ControlText;
-            Picture2.SetIndex(_Picture2_0, Conversions.ToShort("0"));
+            Picture2.SetIndex(_Picture2_0, 0);
             _Picture2_0.Location = new System.Drawing.Point(24, 40);
             _Picture2_0.Name = "_Picture2_0";
             _Picture2_0.RightToLeft = RightToLeft.No;
@@ -218,7 +218,7 @@ namespace Project1
             _Picture1_3.BorderStyle = BorderStyle.Fixed3D;
             _Picture1_3.Cursor = Cursors.Default;
             _Picture1_3.ForeColor = System.Drawing.SystemColors.ControlText;
-            Picture1.SetIndex(_Picture1_3, Conversions.ToShort("3"));
+            Picture1.SetIndex(_Picture1_3, 3);
             _Picture1_3.Location = new System.Drawing.Point(168, 40);
             _Picture1_3.Name = "_Picture1_3";
             _Picture1_3.RightToLeft = RightToLeft.No;
@@ -229,7 +229,7 @@ namespace Project1
             _Picture1_2.BorderStyle = BorderStyle.Fixed3D;
             _Picture1_2.Cursor = Cursors.Default;
             _Picture1_2.ForeColor = System.Drawing.SystemColors.ControlText;
-            Picture1.SetIndex(_Picture1_2, Conversions.ToShort("2"));
+            Picture1.SetIndex(_Picture1_2, 2);
             _Picture1_2.Location = new System.Drawing.Point(120, 40);
             _Picture1_2.Name = "_Picture1_2";
             _Picture1_2.RightToLeft = RightToLeft.No;
@@ -240,7 +240,7 @@ namespace Project1
             _Picture1_1.BorderStyle = BorderStyle.Fixed3D;
             _Picture1_1.Cursor = Cursors.Default;
             _Picture1_1.ForeColor = System.Drawing.SystemColors.ControlText;
-            Picture1.SetIndex(_Picture1_1, Conversions.ToShort("1"));
+            Picture1.SetIndex(_Picture1_1, 1);
             _Picture1_1.Location = new System.Drawing.Point(72, 40);
             _Picture1_1.Name = "_Picture1_1";
             _Picture1_1.RightToLeft = RightToLeft.No;
@@ -251,7 +251,7 @@ namespace Project1
             _Command2_3.Cursor = Cursors.Default;
             _Command2_3.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 9.0f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 128);
             _Command2_3.ForeColor = System.Drawing.SystemColors.ControlText;
-            Command2.SetIndex(_Command2_3, Conversions.ToShort("3"));
+            Command2.SetIndex(_Command2_3, 3);
             _Command2_3.Location = new System.Drawing.Point(160, 72);
             _Command2_3.Name = "_Command2_3";
             _Command2_3.RightToLeft = RightToLeft.No;
@@ -263,7 +263,7 @@ namespace Project1
             _Command2_2.Cursor = Cursors.Default;
             _Command2_2.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 9.0f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 128);
             _Command2_2.ForeColor = System.Drawing.SystemColors.ControlText;
-            Command2.SetIndex(_Command2_2, Conversions.ToShort("2"));
+            Command2.SetIndex(_Command2_2, 2);
             _Command2_2.Location = new System.Drawing.Point(112, 72);
             _Command2_2.Name = "_Command2_2";
             _Command2_2.RightToLeft = RightToLeft.No;
@@ -275,7 +275,7 @@ namespace Project1
             _Command2_1.Cursor = Cursors.Default;
             _Command2_1.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 9.0f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 128);
             _Command2_1.ForeColor = System.Drawing.SystemColors.ControlText;
-            Command2.SetIndex(_Command2_1, Conversions.ToShort("1"));
+            Command2.SetIndex(_Command2_1, 1);
             _Command2_1.Location = new System.Drawing.Point(64, 72);
             _Command2_1.Name = "_Command2_1";
             _Command2_1.RightToLeft = RightToLeft.No;
@@ -287,7 +287,7 @@ namespace Project1
             _Picture1_0.BorderStyle = BorderStyle.Fixed3D;
             _Picture1_0.Cursor = Cursors.Default;
             _Picture1_0.ForeColor = System.Drawing.SystemColors.ControlText;
-            Picture1.SetIndex(_Picture1_0, Conversions.ToShort("0"));
+            Picture1.SetIndex(_Picture1_0, 0);
             _Picture1_0.Location = new System.Drawing.Point(24, 40);
             _Picture1_0.Name = "_Picture1_0";
             _Picture1_0.RightToLeft = RightToLeft.No;
@@ -298,7 +298,7 @@ namespace Project1
             _Command2_0.Cursor = Cursors.Default;
             _Command2_0.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 9.0f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 128);
             _Command2_0.ForeColor = System.Drawing.SystemColors.ControlText;
-            Command2.SetIndex(_Command2_0, Conversions.ToShort("0"));
+            Command2.SetIndex(_Command2_0, 0);
             _Command2_0.Location = new System.Drawing.Point(16, 72);
             _Command2_0.Name = "_Command2_0";
             _Command2_0.RightToLeft = RightToLeft.No;
@@ -829,12 +829,12 @@ namespace Project1
         private void Form1_Load(object eventSender, EventArgs eventArgs)
         {
             short i;
-            var loopTo = Conversions.ToShort("3");
-            for (i = Conversions.ToShort("0"); i <= loopTo; i++)
+            var loopTo = 3;
+            for (i = 0; i <= loopTo; i++)
                 Command2[i].Enabled = false;
 
             Timer1.Enabled = false;
-            Re_Buf = Conversions.ToByte("0");
+            Re_Buf = 0;
         }
 
         private void Form1_FormClosed(object eventSender, FormClosedEventArgs eventArgs)
@@ -848,24 +848,24 @@ namespace Project1
             if (Operators.CompareString(Command1.Text, "OPEN", false) == 0)
             {
                 // Ｆｔ＿Ｏｐｅｎ実行
-                Ret = FT_Open(Conversions.ToShort("0"), ref Handle);
+                Ret = FT_Open(0, ref Handle);
                 stat = Ret;
-                bool opened = Ret == Conversions.ToInteger("0");
+                bool opened = Ret == 0;
 
                 // ボーレート設定
                 Ret = FT_SetBaudRate(Handle, 9600);
                 stat = stat + Ret;
 
                 // モード設定（Ｂｉｔ－Ｂａｎｇ／１１１１）
-                Ret = FT_SetBitMode(Handle, Conversions.ToByte("&HF"), Conversions.ToByte("&H1"));
+                Ret = FT_SetBitMode(Handle, 0xF, 0x1);
                 stat = stat + Ret;
 
                 // 正常に設定されているか
                 if (stat == 0)
                 {
                     short i;
-                    var loopTo = Conversions.ToShort("3");
-                    for (i = Conversions.ToShort("0"); i <= loopTo; i++)
+                    var loopTo = 3;
+                    for (i = 0; i <= loopTo; i++)
                         Command2[i].Enabled = true;
 
                     // ＬＥＤ点灯
@@ -882,8 +882,8 @@ namespace Project1
             {
                 Ret = FT_Close(Handle);
                 short i;
-                var loopTo1 = Conversions.ToShort("3");
-                for (i = Conversions.ToShort("0"); i <= loopTo1; i++)
+                var loopTo1 = 3;
+                for (i = 0; i <= loopTo1; i++)
                 {
                     Command2[i].Enabled = false;
                 }
@@ -904,25 +904,25 @@ namespace Project1
                 {
                     case 0:
                         {
-                            Re_Buf = (byte)(Re_Buf | Conversions.ToByte("1"));
+                            Re_Buf = (byte)(Re_Buf | 1);
                             break;
                         }
 
                     case 1:
                         {
-                            Re_Buf = (byte)(Re_Buf | Conversions.ToByte("2"));
+                            Re_Buf = (byte)(Re_Buf | 2);
                             break;
                         }
 
                     case 2:
                         {
-                            Re_Buf = (byte)(Re_Buf | Conversions.ToByte("4"));
+                            Re_Buf = (byte)(Re_Buf | 4);
                             break;
                         }
 
                     case 3:
                         {
-                            Re_Buf = (byte)(Re_Buf | Conversions.ToByte("8"));
+                            Re_Buf = (byte)(Re_Buf | 8);
                             break;
                         }
                 }
@@ -930,9 +930,9 @@ namespace Project1
                 // 送信
                 Ret = FT_WriteByte(Handle, ref Re_Buf, 1, ref Written);
 
-                if (Ret == Conversions.ToInteger("0"))
+                if (Ret == 0)
                 {
-                    Picture1[Index].BackColor = System.Drawing.ColorTranslator.FromOle(Conversions.ToInteger("&H0000FF"));
+                    Picture1[Index].BackColor = System.Drawing.ColorTranslator.FromOle(0x0000FF);
                     Command2[Index].Text = "OFF";
                 }
             }
@@ -942,25 +942,25 @@ namespace Project1
                 {
                     case 0:
                         {
-                            Re_Buf = (byte)(Re_Buf & ~Conversions.ToByte("1"));
+                            Re_Buf = (byte)(Re_Buf & ~1);
                             break;
                         }
 
                     case 1:
                         {
-                            Re_Buf = (byte)(Re_Buf & ~Conversions.ToByte("2"));
+                            Re_Buf = (byte)(Re_Buf & ~2);
                             break;
                         }
 
                     case 2:
                         {
-                            Re_Buf = (byte)(Re_Buf & ~Conversions.ToByte("4"));
+                            Re_Buf = (byte)(Re_Buf & ~4);
                             break;
                         }
 
                     case 3:
                         {
-                            Re_Buf = (byte)(Re_Buf & ~Conversions.ToByte("8"));
+                            Re_Buf = (byte)(Re_Buf & ~8);
                             break;
                         }
                 }
@@ -968,9 +968,9 @@ namespace Project1
                 // 送信
                 Ret = FT_WriteByte(Handle, ref Re_Buf, 1, ref Written);
 
-                if (Ret == Conversions.ToInteger("0"))
+                if (Ret == 0)
                 {
-                    Picture1[Index].BackColor = System.Drawing.ColorTranslator.FromOle(Conversions.ToInteger("&HFFFFFF"));
+                    Picture1[Index].BackColor = System.Drawing.ColorTranslator.FromOle(0xFFFFFF);
                     Command2[Index].Text = "ON";
                 }
             }
@@ -980,40 +980,40 @@ namespace Project1
         {
             byte Buf = 0;
             var Ret = FT_GetBitMode(Handle, ref Buf);
-            if ((Buf & Conversions.ToInteger("&H10")) > 0) // ｒｄ０
+            if ((Buf & 0x10) > 0) // ｒｄ０
             {
-                Picture2[Conversions.ToShort("0")].BackColor = System.Drawing.ColorTranslator.FromOle(Conversions.ToInteger("&H0000FF"));
+                Picture2[0].BackColor = System.Drawing.ColorTranslator.FromOle(0x0000FF);
             }
             else
             {
-                Picture2[Conversions.ToShort("0")].BackColor = System.Drawing.ColorTranslator.FromOle(Conversions.ToInteger("&HFFFFFF"));
+                Picture2[0].BackColor = System.Drawing.ColorTranslator.FromOle(0xFFFFFF);
             }
             // ｒｄ１
-            if ((Buf & Conversions.ToInteger("&H20")) > 0)
+            if ((Buf & 0x20) > 0)
             {
-                Picture2[Conversions.ToShort("1")].BackColor = System.Drawing.ColorTranslator.FromOle(Conversions.ToInteger("&H0000FF"));
+                Picture2[1].BackColor = System.Drawing.ColorTranslator.FromOle(0x0000FF);
             }
             else
             {
-                Picture2[Conversions.ToShort("1")].BackColor = System.Drawing.ColorTranslator.FromOle(Conversions.ToInteger("&HFFFFFF"));
+                Picture2[1].BackColor = System.Drawing.ColorTranslator.FromOle(0xFFFFFF);
             }
             // ｒｄ２
-            if ((Buf & Conversions.ToInteger("&H40")) > 0)
+            if ((Buf & 0x40) > 0)
             {
-                Picture2[Conversions.ToShort("2")].BackColor = System.Drawing.ColorTranslator.FromOle(Conversions.ToInteger("&H0000FF"));
+                Picture2[2].BackColor = System.Drawing.ColorTranslator.FromOle(0x0000FF);
             }
             else
             {
-                Picture2[Conversions.ToShort("2")].BackColor = System.Drawing.ColorTranslator.FromOle(Conversions.ToInteger("&HFFFFFF"));
+                Picture2[2].BackColor = System.Drawing.ColorTranslator.FromOle(0xFFFFFF);
             }
             // ｒｄ３
-            if ((Buf & Conversions.ToInteger("&H80")) > 0)
+            if ((Buf & 0x80) > 0)
             {
-                Picture2[Conversions.ToShort("3")].BackColor = System.Drawing.ColorTranslator.FromOle(Conversions.ToInteger("&H0000FF"));
+                Picture2[3].BackColor = System.Drawing.ColorTranslator.FromOle(0x0000FF);
             }
             else
             {
-                Picture2[Conversions.ToShort("3")].BackColor = System.Drawing.ColorTranslator.FromOle(Conversions.ToInteger("&HFFFFFF"));
+                Picture2[3].BackColor = System.Drawing.ColorTranslator.FromOle(0xFFFFFF);
             }
         }
     }
