@@ -850,7 +850,7 @@ namespace Project1
                 // Ｆｔ＿Ｏｐｅｎ実行
                 Ret = FT_Open(0, ref Handle);
                 stat = Ret;
-                bool opened = Ret == 0;
+                bool opened = Ret == FT_OK;
 
                 // ボーレート設定
                 Ret = FT_SetBaudRate(Handle, 9600);
@@ -861,7 +861,7 @@ namespace Project1
                 stat = stat + Ret;
 
                 // 正常に設定されているか
-                if (stat == 0)
+                if (stat == FT_OK)
                 {
                     short i;
                     var loopTo = 3;
@@ -930,7 +930,7 @@ namespace Project1
                 // 送信
                 Ret = FT_WriteByte(Handle, ref Re_Buf, 1, ref Written);
 
-                if (Ret == 0)
+                if (Ret == FT_OK)
                 {
                     Picture1[Index].BackColor = System.Drawing.ColorTranslator.FromOle(0x0000FF);
                     Command2[Index].Text = "OFF";
@@ -968,7 +968,7 @@ namespace Project1
                 // 送信
                 Ret = FT_WriteByte(Handle, ref Re_Buf, 1, ref Written);
 
-                if (Ret == 0)
+                if (Ret == FT_OK)
                 {
                     Picture1[Index].BackColor = System.Drawing.ColorTranslator.FromOle(0xFFFFFF);
                     Command2[Index].Text = "ON";
