@@ -845,7 +845,7 @@ namespace Project1
         private void Command1_Click(object eventSender, EventArgs eventArgs)
         {
             int Ret, stat;
-            if (Operators.CompareString(Command1.Text, "OPEN", false) == 0)
+            if (Command1.Text == "OPEN")
             {
                 // Ｆｔ＿Ｏｐｅｎ実行
                 Ret = FT_Open(0, ref Handle);
@@ -898,7 +898,7 @@ namespace Project1
         {
             var Index = Command2.GetIndex((Button)eventSender);
             int Ret, Written = 1;
-            if (Operators.CompareString(Command2[Index].Text, "ON", false) == 0)
+            if (Command2[Index].Text == "ON")
             {
                 switch (Index)
                 {
