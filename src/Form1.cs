@@ -828,9 +828,7 @@ namespace Project1
         }
         private void Form1_Load(object eventSender, EventArgs eventArgs)
         {
-            short i;
-            var loopTo = 3;
-            for (i = 0; i <= loopTo; i++)
+            for (short i = 0; i <= 3; i++)
                 Command2[i].Enabled = false;
 
             Timer1.Enabled = false;
@@ -839,7 +837,7 @@ namespace Project1
 
         private void Form1_FormClosed(object eventSender, FormClosedEventArgs eventArgs)
         {
-            var Ret = FT_Close(Handle);
+            FT_Close(Handle);
         }
 
         private void Command1_Click(object eventSender, EventArgs eventArgs)
@@ -863,9 +861,7 @@ namespace Project1
                 // 正常に設定されているか
                 if (stat == FT_OK)
                 {
-                    short i;
-                    var loopTo = 3;
-                    for (i = 0; i <= loopTo; i++)
+                    for (short i = 0; i <= 3; i++)
                         Command2[i].Enabled = true;
 
                     // ＬＥＤ点灯
@@ -875,15 +871,13 @@ namespace Project1
                 else if (opened)
                 {
                     // 設定に失敗したらクローズ
-                    Ret = FT_Close(Handle);
+                    FT_Close(Handle);
                 }
             }
             else // ポート
             {
-                Ret = FT_Close(Handle);
-                short i;
-                var loopTo1 = 3;
-                for (i = 0; i <= loopTo1; i++)
+                FT_Close(Handle);
+                for (short i = 0; i <= 3; i++)
                 {
                     Command2[i].Enabled = false;
                 }
@@ -979,7 +973,7 @@ namespace Project1
         private void Timer1_Tick(object eventSender, EventArgs eventArgs)
         {
             byte Buf = 0;
-            var Ret = FT_GetBitMode(Handle, ref Buf);
+            FT_GetBitMode(Handle, ref Buf);
             if ((Buf & 0x10) > 0) // ｒｄ０
             {
                 Picture2[0].BackColor = System.Drawing.ColorTranslator.FromOle(0x0000FF);
