@@ -41,7 +41,7 @@ namespace Project1
         private Microsoft.VisualBasic.Compatibility.VB6.PictureBoxArray _Picture1;
         private Microsoft.VisualBasic.Compatibility.VB6.PictureBoxArray _Picture2;
         private const short FT_OK = 0;
-        private int Handle;
+        private int FtHandle;
         private byte Re_Buf;
         [DllImport("FTD2XX.DLL", EntryPoint = "FT_Open", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         private static extern int FT_Open(short intDeviceNumber, [In, Out()] ref int lngHandle);

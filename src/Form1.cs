@@ -837,7 +837,7 @@ namespace Project1
 
         private void Form1_FormClosed(object eventSender, FormClosedEventArgs eventArgs)
         {
-            FT_Close(Handle);
+            FT_Close(FtHandle);
         }
 
         private void Command1_Click(object eventSender, EventArgs eventArgs)
@@ -846,16 +846,16 @@ namespace Project1
             if (Command1.Text == "OPEN")
             {
                 // Ｆｔ＿Ｏｐｅｎ実行
-                Ret = FT_Open(0, ref Handle);
+                Ret = FT_Open(0, ref FtHandle);
                 stat = Ret;
                 bool opened = Ret == FT_OK;
 
                 // ボーレート設定
-                Ret = FT_SetBaudRate(Handle, 9600);
+                Ret = FT_SetBaudRate(FtHandle, 9600);
                 stat = stat + Ret;
 
                 // モード設定（Ｂｉｔ－Ｂａｎｇ／１１１１）
-                Ret = FT_SetBitMode(Handle, 0xF, 0x1);
+                Ret = FT_SetBitMode(FtHandle, 0xF, 0x1);
                 stat = stat + Ret;
 
                 // 正常に設定されているか
@@ -871,12 +871,12 @@ namespace Project1
                 else if (opened)
                 {
                     // 設定に失敗したらクローズ
-                    FT_Close(Handle);
+                    FT_Close(FtHandle);
                 }
             }
             else // ポート
             {
-                FT_Close(Handle);
+                FT_Close(FtHandle);
                 for (short i = 0; i <= 3; i++)
                 {
                     Command2[i].Enabled = false;
@@ -922,7 +922,7 @@ namespace Project1
                 }
 
                 // 送信
-                Ret = FT_WriteByte(Handle, ref Re_Buf, 1, ref Written);
+                Ret = FT_WriteByte(FtHandle, ref Re_Buf, 1, ref Written);
 
                 if (Ret == FT_OK)
                 {
@@ -960,7 +960,7 @@ namespace Project1
                 }
 
                 // 送信
-                Ret = FT_WriteByte(Handle, ref Re_Buf, 1, ref Written);
+                Ret = FT_WriteByte(FtHandle, ref Re_Buf, 1, ref Written);
 
                 if (Ret == FT_OK)
                 {
@@ -973,7 +973,7 @@ namespace Project1
         private void Timer1_Tick(object eventSender, EventArgs eventArgs)
         {
             byte Buf = 0;
-            FT_GetBitMode(Handle, ref Buf);
+            FT_GetBitMode(FtHandle, ref Buf);
             if ((Buf & 0x10) > 0) // ｒｄ０
             {
                 Picture2[0].BackColor = System.Drawing.ColorTranslator.FromOle(0x0000FF);
