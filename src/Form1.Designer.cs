@@ -1,7 +1,6 @@
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using System;
-using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -66,7 +65,6 @@ namespace Project1
 
         [DllImport("FTD2XX.DLL", EntryPoint = "FT_Read", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         private static extern int FT_Read(int lngHandle, [MarshalAs(UnmanagedType.VBByRefStr)] ref string lpszBuffer, int lngBufferSize, [In, Out()] ref int lngBytesReturned);
-        private static List<WeakReference> __ENCList = new List<WeakReference>();
 
         /// <summary>
     /// The main entry point for the application.

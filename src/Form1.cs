@@ -17,8 +17,6 @@ namespace Project1
         {
             FormClosed += Form1_FormClosed;
             Load += Form1_Load;
-            lock (__ENCList)
-                __ENCList.Add(new WeakReference(this));
             InitializeComponent();
         }
 
