@@ -924,7 +924,7 @@ namespace Project1
 
                 if (Ret == FT_OK)
                 {
-                    Picture1[Index].BackColor = System.Drawing.ColorTranslator.FromOle(0x0000FF);
+                    Picture1[Index].BackColor = System.Drawing.Color.Red;
                     Command2[Index].Text = "OFF";
                 }
             }
@@ -962,7 +962,7 @@ namespace Project1
 
                 if (Ret == FT_OK)
                 {
-                    Picture1[Index].BackColor = System.Drawing.ColorTranslator.FromOle(0xFFFFFF);
+                    Picture1[Index].BackColor = System.Drawing.Color.White;
                     Command2[Index].Text = "ON";
                 }
             }
@@ -974,38 +974,38 @@ namespace Project1
             FT_GetBitMode(FtHandle, ref Buf);
             if ((Buf & 0x10) > 0) // ｒｄ０
             {
-                Picture2[0].BackColor = System.Drawing.ColorTranslator.FromOle(0x0000FF);
+                Picture2[0].BackColor = System.Drawing.Color.Red;
             }
             else
             {
-                Picture2[0].BackColor = System.Drawing.ColorTranslator.FromOle(0xFFFFFF);
+                Picture2[0].BackColor = System.Drawing.Color.White;
             }
             // ｒｄ１
             if ((Buf & 0x20) > 0)
             {
-                Picture2[1].BackColor = System.Drawing.ColorTranslator.FromOle(0x0000FF);
+                Picture2[1].BackColor = System.Drawing.Color.Red;
             }
             else
             {
-                Picture2[1].BackColor = System.Drawing.ColorTranslator.FromOle(0xFFFFFF);
+                Picture2[1].BackColor = System.Drawing.Color.White;
             }
             // ｒｄ２
             if ((Buf & 0x40) > 0)
             {
-                Picture2[2].BackColor = System.Drawing.ColorTranslator.FromOle(0x0000FF);
+                Picture2[2].BackColor = System.Drawing.Color.Red;
             }
             else
             {
-                Picture2[2].BackColor = System.Drawing.ColorTranslator.FromOle(0xFFFFFF);
+                Picture2[2].BackColor = System.Drawing.Color.White;
             }
             // ｒｄ３
             if ((Buf & 0x80) > 0)
             {
-                Picture2[3].BackColor = System.Drawing.ColorTranslator.FromOle(0x0000FF);
+                Picture2[3].BackColor = System.Drawing.Color.Red;
             }
             else
             {
-                Picture2[3].BackColor = System.Drawing.ColorTranslator.FromOle(0xFFFFFF);
+                Picture2[3].BackColor = System.Drawing.Color.White;
             }
         }
     }
